@@ -1,8 +1,79 @@
 using System;
+using System.Collections.Generic;
 using System.Xml.Serialization;
 
 namespace ZENLELIO.MTB.Api
 {
+    /// <summary>
+    /// This class represents the list of beamshift positions in the calibration file.
+    /// </summary>
+    [Serializable()]
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public class MTBRTCalibrationListBeamshift
+    {
+        private List<MTBRTCalibrationListBeamshiftValue> beamshiftValues;
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="MTBRTCalibrationListBeamshift"/> class.
+        /// </summary>
+        public MTBRTCalibrationListBeamshift()
+        {
+            beamshiftValues = new List<MTBRTCalibrationListBeamshiftValue>();
+        }
+
+        /// <summary>
+        /// Gets or sets the beamshift values.
+        /// </summary>
+        /// <value>The beamshift values.</value>
+        [XmlElement("BeamshiftValue")]
+        public List<MTBRTCalibrationListBeamshiftValue> BeamshiftValues
+        {
+            get
+            {
+                return beamshiftValues;
+            }
+            set
+            {
+                beamshiftValues = value;
+            }
+        }
+    }
+
+    /// <summary>
+    /// This class represents the list of Aotf lines in the calibration file.
+    /// </summary>
+    [Serializable()]
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public class MTBRTCalibrationListAotfLines
+    {
+        private List<MTBRTCalibrationListAotfLineValue> aotfLineValues;
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="MTBRTCalibrationListAotfLines"/> class.
+        /// </summary>
+        public MTBRTCalibrationListAotfLines()
+        {
+            aotfLineValues = new List<MTBRTCalibrationListAotfLineValue>();
+        }
+
+        /// <summary>
+        /// Gets or sets the Aotf line values.
+        /// </summary>
+        /// <value>The Aotf line values.</value>
+        [XmlElement("AotfLineValue")]
+        public List<MTBRTCalibrationListAotfLineValue> AotfLineValues
+        {
+            get
+            {
+                return aotfLineValues;
+            }
+            set
+            {
+                aotfLineValues = value;
+            }
+        }
+    }
+
     /// <summary>
     /// This class represents the Beamshift information in the calibration list file.
     /// </summary>
