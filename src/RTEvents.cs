@@ -206,13 +206,11 @@ namespace ZENLELIO.MTB.Api {
 		/// <summary>
 		/// Occurs whenever the laser module did start an realtime mode.
 		/// </summary>
-		event MTBRTLaserModuleRealtimeModeStartedHandler MTBRealtimeModeStartedEvent;
+		public event MTBRTLaserModuleRealtimeModeStartedHandler MTBRealtimeModeStartedEvent;
 		/// <summary>
 		/// Occurs whenever the laser module did start an realtime mode.
 		/// </summary>
 		public void OnRealtimeModeStarted() {
-			// The event fields of this class are private, so only code inside the class can
-			// subscribe to them, and COM clients reach them through the source interface.
 			if (MTBRealtimeModeStartedEvent != null) {
 				MTBRealtimeModeStartedEvent();
 			}
@@ -220,7 +218,7 @@ namespace ZENLELIO.MTB.Api {
 		/// <summary>
 		/// Occurs whenever the laser module did stop an realtime mode.
 		/// </summary>
-		event MTBRTLaserModuleRealtimeModeStoppedHandler MTBRealtimeModeStoppedEvent;
+		public event MTBRTLaserModuleRealtimeModeStoppedHandler MTBRealtimeModeStoppedEvent;
 		/// <summary>
 		/// Occurs whenever the laser module did stop an realtime mode.
 		/// </summary>

@@ -26,6 +26,8 @@ namespace ZENLELIO.MTB.Api.Tests
             yield return new object[] { typeof(MTBRTGddPrecompensationEventSink), typeof(IMTBRTLaserGddPrecompensation), "MTBRTGddRangeChangedEvent", "MTBRTGddPrecompensationRangeChangedEvent", new object[] { new Hashtable { { 800, -1.0 } }, new Hashtable { { 800, 1.0 } } } };
             yield return new object[] { typeof(MTBRTLaserEventSink), typeof(IMTBRTLaser), "MTBLaserOnOffChangedEvent", "MTBLaserOnOffChangedEvent", new object[] { MTBOnOff.On } };
             yield return new object[] { typeof(MTBRTLaserEventSink), typeof(IMTBRTLaser), "MTBLaserWarmingUpChangedEvent", "MTBLaserWarmingUpChangedEvent", new object[] { true } };
+            yield return new object[] { typeof(MTBRTLaserModuleEventSink), typeof(IMTBRTLaserModule), "MTBRealtimeModeStartedEvent", "MTBRealtimeModeStartedEvent", new object[0] };
+            yield return new object[] { typeof(MTBRTLaserModuleEventSink), typeof(IMTBRTLaserModule), "MTBRealtimeModeStoppedEvent", "MTBRealtimeModeStoppedEvent", new object[0] };
             yield return new object[] { typeof(MTBRTIoPortEventSink), typeof(IMTBRTDigitalPort), "MTBRTIoPortValueChangedEvent", "MTBRTIoPortValueChangedEvent", new object[] { true, 12.5 } };
             yield return new object[] { typeof(MTBRTScanJobManagerEventSink), typeof(IMTBRTCtrlScanJobManager), "OnMarkerReceivedEvent", "OnMarkerReceivedEvent", new object[] { 7, 1.25 } };
             yield return new object[] { typeof(MTBRTCanCalibrationTaskEventSink), typeof(IMTBRTCanCalibrationTask), "OnTaskNotification", "OnCanTaskNotificationEvent", new object[] { 3, MTBRTCanTaskNotification.Finish, new[] { "done" } } };
