@@ -141,7 +141,7 @@ namespace ZENLELIO.MTB.Api
 			//Search two nearest area
 			int idxHigh = 0;
 			// The point search follows list order, not value order. idxHigh is the first point
-			// whose Output is at or above the requested value, and idxLow is the first point at or
+			// whose Output is at or above the requested value, and idxLow is the last point at or
 			// below it. The table therefore needs to be sorted by Output for the pair to bracket
 			// the value.
 			for (int i=0; i<this.calibrationDataList.Count; i++)
@@ -154,7 +154,7 @@ namespace ZENLELIO.MTB.Api
 			}
 			// If no point qualifies, the index stays 0.
 			int idxLow = 0;
-			for (int i=0; i<this.calibrationDataList.Count; i++)
+			for (int i=this.calibrationDataList.Count-1; i>=0; i--)
 			{
 				if (this.calibrationDataList[i].Output <= output)
 				{
@@ -163,8 +163,9 @@ namespace ZENLELIO.MTB.Api
 				}
 			}
 			// If both searches land on the same point, the pair is widened to its next neighbour,
-			// or to the previous one at the end of the list. An out-of-range value then
-			// extrapolates from the first two points.
+			// or to the previous one at the end of the list. A value below the table then
+			// extrapolates from the first two points; one above it pairs the last point with the
+			// first, and the clamp below limits the result.
 			if (idxLow == idxHigh)
 			{
 				//Corner point
@@ -187,8 +188,8 @@ namespace ZENLELIO.MTB.Api
 			if (this.Interpolation == enumCalibrationIterpolationMode.Linear)
 			{
 				// Example with points (Input 0, Output 0) and (Input 10, Output 100): output 50
-				// gives ratio 0.5 and input 5. Output 150 gives ratio 1.5 and input 15, which the
-				// clamp below reduces to 10.
+				// gives ratio 0.5 and input 5. Output 150 pairs the last point with the first and
+				// gives input 15, which the clamp below reduces to 10.
 				ratio = (output - this.calibrationDataList[idxLow].Output) / (this.calibrationDataList[idxHigh].Output - this.calibrationDataList[idxLow].Output);
 				result = this.calibrationDataList[idxLow].Input +
 						ratio * (this.calibrationDataList[idxHigh].Input - this.calibrationDataList[idxLow].Input);
@@ -243,7 +244,7 @@ namespace ZENLELIO.MTB.Api
 				}
 			}
 			int idxLow = 0;
-			for (int i=0; i<this.calibrationDataList.Count; i++)
+			for (int i=this.calibrationDataList.Count-1; i>=0; i--)
 			{
 				if (this.calibrationDataList[i].Input <= input)
 				{

@@ -35,6 +35,14 @@ namespace ZENLELIO.MTB.Api.Tests
         }
 
         [Fact]
+        public void ThreePointTablesUseTheNeighbours()
+        {
+            Assert.Equal(110.0, Table(enumCalibrationIterpolationMode.Linear, 0, 0, 10, 100, 20, 120).GetOutputFromInput(15));
+            Assert.Equal(15.0, Table(enumCalibrationIterpolationMode.Linear, 0, 0, 10, 100, 20, 120).GetInputFromOutput(110), 10);
+            Assert.Equal(100.0, Table(enumCalibrationIterpolationMode.Discrete, 0, 0, 10, 100, 20, 120).GetOutputFromInput(12));
+        }
+
+        [Fact]
         public void ExactPointGivesItsValue()
         {
             MTBRTCalibrationListSimpleInOut table = Table(enumCalibrationIterpolationMode.Linear, 0, 0, 10, 100);
