@@ -11,8 +11,8 @@ namespace ZENLELIO.MTB.Api
     public interface IMTBRTLaserModuleEvents
     {
         [DispId(1)]
-        void MTBLaserModuleRealtimeModeStartedEvent();
+        void MTBRealtimeModeStartedEvent();
         [DispId(2)]
-        void MTBLaserModuleRealtimeModeStoppedEvent();
+        void MTBRealtimeModeStoppedEvent();
     }
 }

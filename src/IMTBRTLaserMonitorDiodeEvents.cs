@@ -10,6 +10,6 @@ namespace ZENLELIO.MTB.Api
     public interface IMTBRTLaserMonitorDiodeEvents
     {
         [DispId(1)]
-        void OnTransimpedanzChangedEvent(int Transimpedanz);
+        void MTBTransimpedanzChangedEvent(int Transimpedanz);
     }
 }

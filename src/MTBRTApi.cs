@@ -516,15 +516,15 @@ namespace ZENLELIO.MTB.Api
     }
 
     /// <summary>
-    /// A dispatch-only interface. Late-bound clients reach OnTaskNotification through DispId 1, so
-    /// the DispId must stay fixed for clients that are already built.
+    /// A dispatch-only interface. Late-bound clients reach OnCanTaskNotificationEvent through
+    /// DispId 1, so the DispId must stay fixed for clients that are already built.
     /// </summary>
     [Guid("e39f09df-8f8b-11e1-8f14-d067e53c2418")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IMTBRTCanTaskNotificationEvents
     {
         [DispId(1)]
-        void OnTaskNotification(int taskIdx, MTBRTCanTaskNotification notification, string[] datas);
+        void OnCanTaskNotificationEvent(int taskIdx, MTBRTCanTaskNotification notification, string[] datas);
     }
 
     /// <summary>

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using Xunit;
 using ZENLELIO.MTB.Api;
 using ZENLELIO.MTB.Api.Stubs;
@@ -77,6 +78,21 @@ namespace ZENLELIO.MTB.Api.Tests
             Assert.Throws<ArgumentNullException>(() => sink.Unadvise(null));
             Assert.Throws<ArgumentOutOfRangeException>(() => sink.Advise(new object()));
             Assert.Throws<ArgumentOutOfRangeException>(() => sink.Unadvise(new object()));
+        }
+
+        /// <summary>
+        /// A COM connection point delivers a source interface member only through the sink's
+        /// event of the same name.
+        /// </summary>
+        [Theory]
+        [MemberData(nameof(Sinks))]
+        public void EachSourceInterfaceMemberHasASinkEvent(Type sinkType)
+        {
+            ComSourceInterfacesAttribute source = sinkType.GetCustomAttribute<ComSourceInterfacesAttribute>();
+            foreach (MethodInfo member in sinkType.Assembly.GetType(source.Value).GetMethods())
+            {
+                Assert.True(sinkType.GetEvent(member.Name) != null, sinkType.Name + " has no event " + member.Name);
+            }
         }
 
         /// <summary>
