@@ -143,24 +143,24 @@ namespace ZENLELIO.MTB.Api
         StateMask_Ready = 240 * 4096,
 
 
-        Busy_Tuning = 1 * 16 * 4096,
-        Busy_GDD = 2 * 16 * 4096,
-        Busy_Optimization = 3 * 16 * 4096,
-        Busy_OperatingMode = 4 * 16 * 4096,
-        Busy_Hardware = 5 * 16 * 4096,
-        StateMask_Busy = 15 * 16 * 4096,
+        Busy_Tuning = 1 * 16 * 16 * 4096,
+        Busy_GDD = 2 * 16 * 16 * 4096,
+        Busy_Optimization = 3 * 16 * 16 * 4096,
+        Busy_OperatingMode = 4 * 16 * 16 * 4096,
+        Busy_Hardware = 5 * 16 * 16 * 4096,
+        StateMask_Busy = 15 * 16 * 16 * 4096,
 
 
-        Unavailable_Blocked = 1 * 16 * 16 * 4096,
-        Unavailable_Bypass = 2 * 16 * 16 * 4096,
-        Unavailable_WaitForPump = 3 * 16 * 16 * 4096,
-        Unavailable_PumpOutOfRange = 4 * 16 * 16 * 4096,
-        StateMask_Unavailable = 15 * 16 * 16 * 4096,
+        Unavailable_Blocked = 1 * 16 * 16 * 16 * 4096,
+        Unavailable_Bypass = 2 * 16 * 16 * 16 * 4096,
+        Unavailable_WaitForPump = 3 * 16 * 16 * 16 * 4096,
+        Unavailable_PumpOutOfRange = 4 * 16 * 16 * 16 * 4096,
+        StateMask_Unavailable = 15 * 16 * 16 * 16 * 4096,
 
-        Warning_CavityHumidity = 1 * 16 * 16 * 16 * 4096,
-        Warning_HardwareVersionMismatch = 2 * 16 * 16 * 16 * 4096,
-        Warning_Hardware = 8u * 16 * 16 * 16 * 4096,
-        StateMask_Warning = 15u * 16 * 16 * 16 * 4096,
+        Warning_CavityHumidity = 1 * 16 * 16 * 16 * 16 * 4096,
+        Warning_HardwareVersionMismatch = 2 * 16 * 16 * 16 * 16 * 4096,
+        Warning_Hardware = 8u * 16 * 16 * 16 * 16 * 4096,
+        StateMask_Warning = 15u * 16 * 16 * 16 * 16 * 4096,
 
         /// <summary>
         /// The warning bits fall in neither LaserOff nor LaserOn, so a warning can appear alongside
