@@ -10,8 +10,7 @@ namespace ZENLELIO.MTB.Api
     {
         string m_DetectorID;
         /// <summary>
-        /// Stays Unknown until DetectorID is assigned an ID containing one of the recognised
-        /// substrings.
+        /// Unknown while DetectorID holds no ID containing one of the recognised substrings.
         /// </summary>
         MTBRTSpectralGroupDetectorType m_DetectorType = MTBRTSpectralGroupDetectorType.Unknown;
 
@@ -63,8 +62,6 @@ namespace ZENLELIO.MTB.Api
                         bool fix)
             : this()
         {
-            // A null detectorID throws NullReferenceException in the DetectorID setter, because
-            // that setter calls Contains on the value.
             DetectorID = detectorID;
             ShortWavelength = shortWavelength;
             LongWavelength = longWavelength;
@@ -116,14 +113,18 @@ namespace ZENLELIO.MTB.Api
             {
                 m_DetectorID = value;
                 // The checks are ordered and case-sensitive: an ID containing both "Short" and
-                // "Long" becomes Short, and "Meta" counts as CenterMeta. An ID that matches none
-                // keeps the earlier type instead of going back to Unknown.
-                if (value.Contains("Short"))
+                // "Long" becomes Short, and "Meta" counts as CenterMeta. A null ID or one that
+                // matches none gives Unknown.
+                if (value == null)
+                    m_DetectorType = MTBRTSpectralGroupDetectorType.Unknown;
+                else if (value.Contains("Short"))
                     m_DetectorType = MTBRTSpectralGroupDetectorType.Short;
                 else if (value.Contains("Center") || value.Contains("Meta"))
                     m_DetectorType = MTBRTSpectralGroupDetectorType.CenterMeta;
                 else if (value.Contains("Long"))
                     m_DetectorType = MTBRTSpectralGroupDetectorType.Long;
+                else
+                    m_DetectorType = MTBRTSpectralGroupDetectorType.Unknown;
             }
             get { return m_DetectorID; }
         }

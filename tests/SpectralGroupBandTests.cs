@@ -19,14 +19,12 @@ namespace ZENLELIO.MTB.Api.Tests
         }
 
         [Fact]
-        public void IdMatchingNoTypeKeepsTheEarlierType()
+        public void IdMatchingNoTypeGivesUnknown()
         {
             MTBRTSpectralGroupBand band = new MTBRTSpectralGroupBand();
-            band.DetectorID = "Other";
-            Assert.Equal(MTBRTSpectralGroupDetectorType.Unknown, band.DetectorType);
             band.DetectorID = "Long1";
             band.DetectorID = "Other";
-            Assert.Equal(MTBRTSpectralGroupDetectorType.Long, band.DetectorType);
+            Assert.Equal(MTBRTSpectralGroupDetectorType.Unknown, band.DetectorType);
         }
 
         [Fact]
@@ -38,6 +36,10 @@ namespace ZENLELIO.MTB.Api.Tests
             Assert.Equal(MTBRTSpectralGroupDetectorType.CenterMeta, copy.DetectorType);
             Assert.Equal("Meta1 S:488.3 L:600 fix", copy.ToString());
             Assert.Equal("Long1 S:500 L:550", new MTBRTSpectralGroupBand("Long1", 500, 550, false).ToString());
+
+            MTBRTSpectralGroupBand copyOfDefault = new MTBRTSpectralGroupBand(new MTBRTSpectralGroupBand());
+            Assert.Null(copyOfDefault.DetectorID);
+            Assert.Equal(MTBRTSpectralGroupDetectorType.Unknown, copyOfDefault.DetectorType);
         }
     }
 }
