@@ -141,10 +141,26 @@ namespace ZENLELIO.MTB.Api
 			finally
 			{
 				//close file
-				fs.Flush(true);
+				try
+				{
+					fs.Flush(true);
+				}
+				catch
+				{
+					// A flush that fails, for example on a full disk, fails the save.
+					result = false;
+				}
 				// Flush(true) forces the data to disk before the stream is closed, in both the
-				// success and the failure case.
-				fs.Close();
+				// success and the failure case. Close releases the file even when it fails again
+				// to write what the flush could not.
+				try
+				{
+					fs.Close();
+				}
+				catch
+				{
+					result = false;
+				}
 			}
 			return result;
 		}
