@@ -262,7 +262,7 @@ namespace ZENLELIO.MTB.Api
             // The backup folder is a "Backup" subfolder next to the file, and it is created if it
             // does not exist.
             string backupDir =
-                System.IO.Path.Combine((System.IO.Path.GetDirectoryName(file)),
+                System.IO.Path.Combine(System.IO.Path.GetDirectoryName(file),
                 "Backup");
 
             if (!Directory.Exists(backupDir))
@@ -282,7 +282,7 @@ namespace ZENLELIO.MTB.Api
             while (true)
             {
                 string backupFile = string.Format("{0}.{1}{2}",
-                                    filename, (postFix), (extension));
+                                    filename, postFix, extension);
                 backupFile = System.IO.Path.Combine(backupDir, backupFile);
 
                 if (!File.Exists(backupFile))
