@@ -4,8 +4,6 @@ namespace ZENLELIO.MTB.Api
     using System.Runtime.InteropServices;
     using System.Collections.Generic;
 
-    using System.Runtime.CompilerServices;
-
     [Guid("e39f09ec-8f8b-11e1-8f14-d067e53c2418")]
     public interface IMTBRTLaserSafetyManager
     {

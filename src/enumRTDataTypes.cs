@@ -1,9 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
-using log4net;
-
-using ZENLELIO.MTB.Api;
 
 namespace ZENLELIO.MTB.Api
 {
