@@ -353,13 +353,11 @@ namespace ZENLELIO.MTB.Api
             // partly filled instead of keeping its old contents.
             m_LineStates.Clear();
             XmlReader reader = null;
-            XmlReaderSettings settings = null;
             XmlDocument xmlDoc = new XmlDocument();
 
             try
             {
-                // Passing null settings gives the XmlReader its default settings.
-                reader = XmlReader.Create(new StringReader(strSetting), settings);
+                reader = XmlReader.Create(new StringReader(strSetting));
 
                 xmlDoc.Load(reader);
 
